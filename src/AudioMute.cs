@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class AudioMute : MonoBehaviour {
+
+	private Button bmut;
+	public Sprite mute, unmte;
+	private string audioManager;
+	// Use this for initialization
+	void Start () {
+		bmut = GetComponent<Button> ();
+		audioManager = PlayerPrefs.GetString ("audiostate");
+
+		if (audioManager != "false") {
+			bmut.image.sprite = unmte;
+			AudioListener.pause = false;
+		} else {
+			bmut.image.sprite = mute;
+			AudioListener.pause = true;
+		}
+	}
+	
+	public void muteButton() {
+		if (AudioListener.pause) {
+			AudioListener.pause=false;
+			bmut.image.sprite = unmte;
+			PlayerPrefs.SetString("audiostate","true");
+		} else {
+			AudioListener.pause=true;
+			bmut.image.sprite = mute;
+			PlayerPrefs.SetString("audiostate","false");
+		}
+	}
+}

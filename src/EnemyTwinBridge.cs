@@ -1,0 +1,81 @@
+using UnityEngine;
+using System.Collections;
+
+public class EnemyTwinBridge : MonoBehaviour {
+	public int speed;
+	public bool isAlive;
+	public bool isWalk;
+	public bool isRun;
+	public bool isWave;
+	public GameObject dummyDead;
+
+	private Rigidbody2D enemyRigidBody;
+	public GameObject blood;
+	
+	private Animator anim;
+	private SpriteRenderer enemySpriteRenderer;
+	private SpriteRenderer dummyEnemySpriteRenderer;
+	
+	// Use this for initialization
+	void Start () {
+			anim = GetComponent<Animator> ();
+			enemyRigidBody = GetComponent<Rigidbody2D> ();
+			enemySpriteRenderer = GetComponent<SpriteRenderer> ();
+			dummyEnemySpriteRenderer = dummyDead.GetComponent<SpriteRenderer> ();
+			isAlive = true;
+			enemyRigidBody.isKinematic = true;
+	}
+	
+	void FixedUpdate () {
+			if (isAlive && isWalk) {
+					Walk();
+					
+			} else if (isAlive && isRun) {
+					Run();
+					
+			} else if (isWave) {
+					anim.SetTrigger ("Wave");
+			} 
+	}
+
+	IEnumerator Die () {
+			anim.SetTrigger ("Dead");
+			blood.SetActive (true);
+			speed = 0;
+			isAlive = false;
+			
+			yield return new WaitForSeconds (1.2f);
+			
+			dummyDead.transform.localScale = gameObject.transform.localScale;
+			
+			dummyEnemySpriteRenderer.sortingOrder = enemySpriteRenderer.sortingOrder;
+			
+			Instantiate (dummyDead, gameObject.transform.position, Quaternion.identity);
+			gameObject.SetActive (false);
+	}
+
+	public void Walk() {
+			anim.SetBool ("Walk", isWalk);
+			enemyRigidBody.velocity = speed * Vector2.right * Time.deltaTime;
+	}
+
+	public void Run() {
+			Vector3 theScale = transform.localScale;
+			theScale.x *= -1;
+			transform.localScale = theScale;
+
+			anim.SetBool ("Run", true);
+			enemyRigidBody.velocity = speed * Vector2.right * Time.deltaTime;
+	}
+
+	public void Stop() {
+			anim.SetBool ("Walk", false);
+			isWalk = false;
+			enemyRigidBody.velocity = Vector2.zero ;
+	}
+
+	public void Shoot() {
+			anim.SetBool ("Shoot", true);
+			enemyRigidBody.velocity = Vector2.zero;
+	}
+}

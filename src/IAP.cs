@@ -1,0 +1,199 @@
+using UnityEngine;
+using System;
+
+using UnityEngine.Purchasing;
+using UnityEngine.Purchasing.Security;
+
+public class IAP : MonoBehaviour,IStoreListener
+{
+    private static IStoreController m_StoreController;          // The Unity Purchasing system.
+    private static IExtensionProvider m_StoreExtensionProvider; // The store-specific Purchasing subsystems.
+    public static string agent_2500coins = "2500coins";
+    public static string agent_10000coins = "10000coins";
+    public static string agent_20000coins = "20000coins";
+	public static IAP Instance{ get; set;}
+
+	void Awake(){
+		Instance = this;
+	}
+    // Use this for initialization
+    void Start()
+    {
+    // If we haven't set up the Unity Purchasing reference
+        if (m_StoreController == null)
+            {
+                // Begin to configure our connection to Purchasing
+                InitializePurchasing();
+            }
+    }
+    
+    public void InitializePurchasing() 
+    {
+        // If we have already connected to Purchasing ...
+        if (IsInitialized())
+        {
+            // ... we are done here.
+            return;
+        }
+		ConfigurationBuilder cb = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+		cb.AddProduct(agent_2500coins,ProductType.Consumable);
+		cb.AddProduct(agent_10000coins,ProductType.Consumable); 
+		cb.AddProduct(agent_20000coins,ProductType.Consumable);
+		UnityPurchasing.Initialize(this, cb);
+    }  
+    
+    
+    private bool IsInitialized() 
+    {
+        // Only say we are initialized if both the Purchasing references are set.
+        return m_StoreController != null && m_StoreExtensionProvider != null;
+    }
+
+
+    public void Purchase2500coins() 
+    {
+			TapSound.Instance.TapButton ();
+            BuyProductID(agent_2500coins);
+    }
+    public void Purchase10000coins() 
+    {
+				TapSound.Instance.TapButton ();
+                BuyProductID(agent_10000coins);
+    }
+    public void Purchase20000coins() 
+    {
+				TapSound.Instance.TapButton ();
+                BuyProductID(agent_20000coins);
+    }
+    
+	void BuyProductID(string productId)
+    {
+        // If Purchasing has been initialized ...
+        if (IsInitialized()) 
+        {
+            // ... look up the Product reference with the general product identifier and the Purchasing 
+            // system's products collection.
+			Product product = m_StoreController.products.WithID(productId);
+            
+            // If the look up found a product for this device's store and that product is ready to be sold ... 
+            if (product != null&&product.availableToPurchase)
+            {
+                Debug.Log(string.Format("Purchasing product asychronously: '{0}'", product.definition.id));
+				// ... buy the product. Expect a response either through ProcessPurchase or OnPurchaseFailed 
+                // asynchronously.
+                m_StoreController.InitiatePurchase(product);
+            }
+            // Otherwise ...
+            else
+            {
+                // ... report the product look-up failure situation  
+                Debug.Log("BuyProductID: FAIL. Not purchasing product, either is not found or is not available for purchase");
+            }
+        }
+        // Otherwise ...
+        else
+        {
+            // ... report the fact Purchasing has not succeeded initializing yet. Consider waiting longer or 
+            // retrying initiailization.
+            Debug.Log("BuyProductID FAIL. Not initialized.");
+        }
+    }
+    
+    
+    // Restore purchases previously made by this customer. Some platforms automatically restore purchases.
+    // Apple currently requires explicit purchase restoration for IAP.
+	public void RestorePurchases()
+    {
+        // If Purchasing has not yet been set up ...
+        if (!IsInitialized())
+        {
+            // ... report the situation and stop restoring. Consider either waiting longer, or retrying initialization.
+            Debug.Log("RestorePurchases FAIL. Not initialized.");
+            return;
+        }
+        
+        // If we are running on an Apple device ... 
+		if (Application.platform == RuntimePlatform.IPhonePlayer || 
+			Application.platform == RuntimePlatform.OSXPlayer)
+        {
+            // ... begin restoring purchases
+            Debug.Log("RestorePurchases started ...");
+            
+            // Fetch the Apple store-specific subsystem.
+            var apple = m_StoreExtensionProvider.GetExtension<IAppleExtensions>();
+			// Begin the asynchronous process of restoring purchases. Expect a confirmation response in 
+            // the Action<bool> below, and ProcessPurchase if there are previously purchased products to restore.
+            apple.RestoreTransactions((result) => {
+                // The first phase of restoration. If no more responses are received on ProcessPurchase then 
+				// no purchases are available to be restored.
+                Debug.Log("RestorePurchases continuing: " + result + ". If no further messages, no purchases available to restore.");
+            });
+        }
+        // Otherwise ...
+        else
+        {
+            // We are not running on an Apple device. No work is necessary to restore purchases.
+            Debug.Log("RestorePurchases FAIL. Not supported on this platform. Current = " + Application.platform);
+        }
+    }
+    
+    
+    //  
+    // --- IStoreListener
+    //
+    
+    public void OnInitialized(IStoreController controller, IExtensionProvider extensions)
+    {
+        // Purchasing has succeeded initializing. Collect our Purchasing references.
+        Debug.Log("OnInitialized: PASS");
+        
+        // Overall Purchasing system, configured with products for this application.
+        m_StoreController = controller;
+        // Store specific subsystem, for accessing device-specific store features.
+        m_StoreExtensionProvider = extensions;
+    }
+    
+    public void OnInitializeFailed(InitializationFailureReason error)
+    {
+        // Purchasing set-up has not succeeded. Check error for reason. Consider sharing this reason with the user.
+        Debug.Log("OnInitializeFailed InitializationFailureReason:" + error);
+    }   
+    
+    public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)
+    {
+             
+        
+            if (String.Equals(args.purchasedProduct.definition.id, agent_2500coins, StringComparison.Ordinal))
+            {
+                Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+                Shop.Instance.AddCoins(2500);
+            }
+            else if (String.Equals(args.purchasedProduct.definition.id, agent_10000coins, StringComparison.Ordinal))
+            {
+                Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+                Shop.Instance.AddCoins(10000);
+            }
+            else if (String.Equals(args.purchasedProduct.definition.id, agent_20000coins, StringComparison.Ordinal))
+            {
+                Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+                Shop.Instance.AddCoins(20000);
+            }    
+            else 
+            {
+                Debug.Log(string.Format("ProcessPurchase: FAIL. Unrecognized product: '{0}'", args.purchasedProduct.definition.id));
+            }
+
+
+        // Return a flag indicating whether this product has completely been received, or if the application needs 
+        // to be reminded of this purchase at next app launch. Use PurchaseProcessingResult.Pending when still 
+        // saving purchased products to the cloud, and when that save is delayed. 
+        return PurchaseProcessingResult.Complete;
+    }
+    
+    public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason)
+    {
+        // A product purchase attempt did not succeed. Check failureReason for more detail. Consider sharing 
+        // this reason with the user to guide their troubleshooting actions.
+        Debug.Log(string.Format("OnPurchaseFailed: FAIL. Product: '{0}', PurchaseFailureReason: {1}", product.definition.storeSpecificId, failureReason));
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Sample screen describing iTween, drawn with immediate-mode GUI.
+/// </summary>
+public class SampleInfo : MonoBehaviour
+{
+	void OnGUI()
+	{
+		GUILayout.Label("iTween can spin, shake, punch, move, handle audio, fade color and transparency \nand much more with each task needing only one line of code.");
+
+		// Label and button share one row until EndHorizontal.
+		GUILayout.BeginHorizontal();
+			GUILayout.Label("iTween works with C#, JavaScript and Boo. For full documentation and examples visit:");
+			if(GUILayout.Button("http://itween.pixelplacement.com", new GUILayoutOption[0]))
+			{
+				Application.OpenURL("http://itween.pixelplacement.com");	
+			}	
+		GUILayout.EndHorizontal();
+	}
+}
