@@ -1,0 +1,92 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The start: registers the build list, opens scene 0, then plays the typed commands, one a line,
+/// until quit or the end of input. Each command runs at least one frame; what the game logs is printed.
+/// </summary>
+public static class Program
+{
+	public static void Main()
+	{
+		Scenes.Register();
+		Host.Load("0");
+		Console.WriteLine("commands: click NAME, drag DX DY, tilt H V, key escape, wait SECONDS, load INDEX|NAME, look, quit");
+		for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
+			Run(line);
+	}
+
+	public static void Run(string line)
+	{
+		string[] words = line.Trim().Split(' ', 2);
+		string arg = words.Length > 1 ? words[1].Trim() : "";
+		float[] n = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries)
+			.Select(s => float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : 0).Concat(new float[2]).ToArray();
+		switch (words[0]) {
+		case "click":
+			if (!Host.Click(arg))
+				Console.WriteLine("no active, interactable button " + arg);
+			break;
+		case "drag":
+			Host.Drag(n[0], n[1]);
+			break;
+		case "tilt":
+			Host.Tilt(n[0], n[1]);
+			break;
+		case "key":
+			if (arg == "escape")
+				Host.Escape();
+			else
+				Console.WriteLine("keys: escape");
+			break;
+		case "wait":
+			Host.Wait(n[0]);
+			break;
+		case "load":
+			if (!Host.Load(arg))
+				Console.WriteLine("no scene " + arg);
+			Host.Frame();
+			break;
+		case "look":
+			Host.Frame();
+			Look();
+			break;
+		case "quit":
+			Host.Frame();
+			Host.quit = true;
+			break;
+		case "":
+			break;
+		default:
+			Console.WriteLine("commands: click NAME, drag DX DY, tilt H V, key escape, wait SECONDS, load INDEX|NAME, look, quit");
+			break;
+		}
+	}
+
+	// The scene's index and name, then each active object with what the player would see of it.
+	static void Look()
+	{
+		Console.WriteLine("scene " + Application.loadedLevel + " " + Host.sceneName);
+		foreach (GameObject g in Host.Active()) {
+			string s = "  " + g.name + " [" + g.tag + "] " + (Vector2)g.transform.position;
+			Text text = g.GetComponent<Text>();
+			Button button = g.GetComponent<Button>();
+			Image image = g.GetComponent<Image>();
+			Camera cam = g.GetComponent<Camera>();
+			if (text != null)
+				s += " \"" + text.text + "\"";
+			if (button != null)
+				s += button.interactable ? " button" : " button, locked";
+			else if (image != null)
+				s += " fill " + image.fillAmount.ToString("0.##", CultureInfo.InvariantCulture);
+			if (cam != null)
+				s += " size " + cam.orthographicSize.ToString("0.##", CultureInfo.InvariantCulture);
+			Console.WriteLine(s);
+		}
+		foreach (string drawn in GUI.drawn)
+			Console.WriteLine("  GUI " + drawn);
+	}
+}
