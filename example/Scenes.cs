@@ -216,12 +216,13 @@ public static class Scenes
 	static void Range()
 	{
 		Rig();
+		// Before the intro panel, whose Start then stops the time that ShootingRange's Start resets.
+		Obj("LevelBasedMission").AddComponent<ShootingRange>().bCount = rifle;
 		GameObject panel = Obj("IntroPanel");
 		MissionPanel intro = panel.AddComponent<MissionPanel>();
 		intro.missionPanel = panel;
 		Label("Intro", "Shooting range: hit the targets.", panel);
 		Btn("Accept", panel, intro.Accept);
-		Obj("LevelBasedMission").AddComponent<ShootingRange>().bCount = rifle;
 		for (int i = 0; i < 3; i++)
 			Actor<Target>("Target " + (i + 1), -4 + 4 * i, -1, "Enemy");
 	}

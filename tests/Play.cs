@@ -36,6 +36,20 @@ public abstract class Play : IDisposable
 			Program.Run(c);
 	}
 
+	// What the game printed while it ran the commands.
+	protected static string Log(params string[] commands)
+	{
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		try {
+			Do(commands);
+		} finally {
+			Console.SetOut(console);
+		}
+		return log.ToString();
+	}
+
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 	protected static bool Shown(string name) { return Find(name) != null; }
 	protected static string Text(string name) { return Find(name).GetComponent<Text>().text; }
@@ -55,12 +69,13 @@ public abstract class Play : IDisposable
 		Aim(p.x, p.y);
 	}
 
-	// Opens a mission from the map's button, accepts the briefing, and shoots each actor in turn.
+	// Opens the mission of a map button and accepts its briefing.
 	protected static void Accept(int map)
 	{
 		Do("load " + (map + 3), "click Accept");
 	}
 
+	// Shoots each actor in turn, waiting out the reload after each shot.
 	protected static void Shoot(params string[] actors)
 	{
 		foreach (string actor in actors) {
