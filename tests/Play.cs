@@ -4,6 +4,7 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
+using Xunit;
 
 /// <summary>
 /// A new run of the game for each test, with its own saved data, driven by the example's commands.
@@ -21,7 +22,8 @@ public abstract class Play : IDisposable
 	public void Dispose()
 	{
 		UnityPurchasing.approvePurchases = false;
-		Directory.Delete(data, true);
+		if (Directory.Exists(data))
+			Directory.Delete(data, true);
 	}
 
 	protected static void NewRun()
@@ -73,6 +75,22 @@ public abstract class Play : IDisposable
 	protected static void Accept(int map)
 	{
 		Do("load " + (map + 3), "click Accept");
+	}
+
+	// The success panel, and no fail panel, after the game has run for that long.
+	protected static void Succeeds(string seconds = "2")
+	{
+		Do("wait " + seconds);
+		Assert.True(Shown("SuccessPanel"));
+		Assert.False(Shown("FailPanel"));
+	}
+
+	// No fail panel yet, and the fail panel after the game has run for that long.
+	protected static void Fails(string seconds)
+	{
+		Assert.False(Shown("FailPanel"));
+		Do("wait " + seconds);
+		Assert.True(Shown("FailPanel"));
 	}
 
 	// Shoots each actor in turn, waiting out the reload after each shot.

@@ -5,8 +5,20 @@ using Xunit;
 // The engine stand-in is static, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class SpritePackerTests
+public class LibraryTests : Play
 {
+	// Job 48: the iTween sample's two labels and its link button, which opens the address.
+	[Fact]
+	public void ITweenSample()
+	{
+		Do("load iTweenSample");
+		Assert.Equal(-1, Application.loadedLevel);
+		Assert.Equal(3, GUI.drawn.Count);
+		Assert.StartsWith("iTween can spin", GUI.drawn[0]);
+		Assert.StartsWith("iTween works with C#", GUI.drawn[1]);
+		Assert.Contains("OpenURL http://itween.pixelplacement.com", Log("click http://itween.pixelplacement.com"));
+	}
+
 	static Sprite Sprite(string name, int w, int h) { return UnityEngine.Sprite.Create(new Texture2D(w, h) { name = name }, new Rect(0, 0, w, h), Vector2.one); }
 
 	// Job 49: the name comes from the target sprite, else the source; the size from the source, else the target; entries sort by name.
