@@ -84,9 +84,9 @@ public class Mission24: MonoBehaviour {
 			_missionOutput.MissionSucess ();
 		}
 		//If one of enemy has escaped hence , inform the mission fail
-		else if (enemy1.transform.position.x < -10 || enemy2.transform.position.x < -10) {
-			// Checked only while both enemies are active, because the earlier branches take every
-			// other case. A fleeing survivor is never tested against x = -10.
+		if (enemy1.transform.position.x < -10 || enemy2.transform.position.x < -10) {
+			// Checked on every frame after the branches above, so a fleeing survivor past x = -10
+			// fails the mission.
 			Mfail ();
 		}
 	}

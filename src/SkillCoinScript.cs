@@ -40,9 +40,9 @@ public class SkillCoinScript : MonoBehaviour {
 	public void CalculateSkill(){
 		_timeStop = true;
 
-		// Example: 3 bullets left, timer 40 and maxCredit 10 give 3 * 40 / 10 = 12 skill. Abs
-		// keeps a timer that ran below zero from giving negative skill.
-		newSkill = Mathf.RoundToInt (Mathf.Abs (_bulletCount.bulletCount * timer / maxCredit));
+		// Example: 3 bullets left, timer 40 and maxCredit 10 give 3 * 40 / 10 = 12 skill. A timer
+		// that ran below zero gives no skill through the clamp below.
+		newSkill = Mathf.RoundToInt (_bulletCount.bulletCount * timer / maxCredit);
 
 		if (newSkill <= 0) {
 			newSkill = 0;

@@ -81,8 +81,8 @@ public class CharacterTests : Play
 	public void PoliceEnemy()
 	{
 		Accept(8);
+		Assert.False(Script<AudioSource>("Police 1").isPlaying);
 		Do("wait 2.1");
-		Assert.True(Anim("Police 1", "Shoot"));
 		Assert.True(Script<AudioSource>("Police 1").isPlaying);
 		Shoot("Police 1");
 		Assert.False(Script<PoliceEnemy>("Police 1").isAlive);

@@ -284,4 +284,13 @@ public class Mission22Tests : Play
 public class Mission24Tests : Play
 {
 	[Fact] public void Won() { Accept(21); Shoot("Enemy 1", "Enemy 2"); Succeeds(); }
+
+	[Fact]
+	public void LostWhenTheSurvivorEscapes()
+	{
+		Accept(21);
+		Shoot("Enemy 1");
+		Fails("6");
+		Assert.True(Find("Enemy 2").transform.position.x < -10);
+	}
 }

@@ -118,6 +118,18 @@ public class PlayTests : Play
 		Assert.Equal(6, PlayerPrefs.GetInt("newLevel"));
 	}
 
+	// Job 15: a win after the timer has run out adds no skill.
+	[Fact]
+	public void NoSkillOnceTimeIsOut()
+	{
+		Accept(1);
+		Do("wait 70");
+		Shoot("Enemy");
+		Succeeds();
+		Assert.Equal(0, PlayerPrefs.GetInt("Skill"));
+		Assert.Equal(10, PlayerPrefs.GetInt("Coins"));
+	}
+
 	// Job 16: Pause freezes time until Resume; Retry, Home, Shop, EarnFreeCoins and Exit.
 	[Fact]
 	public void PauseMenu()
