@@ -50,7 +50,6 @@ namespace UnityEngine.Purchasing
 	public class ProductDefinition
 	{
 		public string id, storeSpecificId;
-		public ProductType type;
 	}
 
 	public class Product
@@ -78,7 +77,7 @@ namespace UnityEngine.Purchasing
 
 		public ConfigurationBuilder AddProduct(string id, ProductType type)
 		{
-			products.all.Add(new Product { definition = new ProductDefinition { id = id, storeSpecificId = id, type = type }, availableToPurchase = true });
+			products.all.Add(new Product { definition = new ProductDefinition { id = id, storeSpecificId = id }, availableToPurchase = true });
 			return this;
 		}
 	}

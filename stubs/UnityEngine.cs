@@ -76,7 +76,6 @@ namespace UnityEngine
 			Host.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return self; } }
 		public bool activeInHierarchy { get { return !dead && self && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public void SetActive(bool value) { self = value; }
 
@@ -219,7 +218,7 @@ namespace UnityEngine
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 	}
 
-	public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, Android, LinuxPlayer }
+	public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, LinuxPlayer }
 
 	public static class Application
 	{
@@ -350,7 +349,7 @@ namespace UnityEngine
 		public void Render() { }
 	}
 
-	public enum KeyCode { None, Escape = 27 }
+	public enum KeyCode { Escape = 27 }
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
@@ -375,7 +374,6 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
-		public AudioClip clip;
 		public bool isPlaying;
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
@@ -408,8 +406,7 @@ namespace UnityEngine
 	public class Sprite : Object
 	{
 		public Rect rect;
-		public Texture2D texture;
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { name = texture.name, texture = texture, rect = rect }; }
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { name = texture.name, rect = rect }; }
 	}
 
 	public class SpriteRenderer : Component
@@ -472,7 +469,7 @@ namespace UnityEngine
 
 		public static string sceneName { get; private set; }
 
-		// Listed scenes form the build list in the order added; others open only through Load.
+		// Listed scenes, added first, form the build list in that order; others open only through Load.
 		public static void AddScene(string name, Action build, bool inBuildList = true)
 		{
 			scenes.Add((name, build, inBuildList));
@@ -533,10 +530,11 @@ namespace UnityEngine
 				b.awoken = true;
 				Call(b, Method(b.GetType(), "Awake"));
 			}
-			foreach (MonoBehaviour b in start ? Scripts().Where(b => !b.started) : new MonoBehaviour[0]) {
-				b.started = true;
-				Call(b, Method(b.GetType(), "Start"));
-			}
+			if (start)
+				foreach (MonoBehaviour b in Scripts().Where(b => !b.started)) {
+					b.started = true;
+					Call(b, Method(b.GetType(), "Start"));
+				}
 		}
 
 		static void Pass(string message)
@@ -629,9 +627,10 @@ namespace UnityEngine
 			bool done = false;
 			Frame(() => {
 				Button b = Active().Select(g => g.GetComponent<Button>()).FirstOrDefault(x => x != null && x.name == name);
-				if (b == null && GUI.drawn.Contains("[" + name + "]"))
-					done = (clicked = name) != null;
-				else if (b != null && b.interactable) {
+				if (b == null && GUI.drawn.Contains("[" + name + "]")) {
+					clicked = name;
+					done = true;
+				} else if (b != null && b.interactable) {
 					EventSystem.current.currentSelectedGameObject = b.gameObject;
 					b.onClick.Invoke();
 					done = true;
