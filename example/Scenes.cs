@@ -86,7 +86,7 @@ public static class Scenes
 
 	static void Tap() { TapSound.Instance.TapButton(); }
 
-	static T With<T>(GameObject g) where T : Component, new()
+	static T WithSound<T>(GameObject g) where T : Component, new()
 	{
 		g.AddComponent<AudioSource>();
 		return g.AddComponent<T>();
@@ -128,8 +128,8 @@ public static class Scenes
 	static void StartScreen()
 	{
 		MainCamera().gameObject.AddComponent<camerabehaviour>();
-		With<MusicManager>(Obj("MusicManager"));
-		With<TapSound>(Obj("TapSound"));
+		WithSound<MusicManager>(Obj("MusicManager"));
+		WithSound<TapSound>(Obj("TapSound"));
 		StartScreenScript menu = Obj("StartScreen").AddComponent<StartScreenScript>();
 		Btn("Play", null, Tap, menu.play);
 		Btn("Shop", null, Tap, menu.Shop);
@@ -143,13 +143,13 @@ public static class Scenes
 		Btn("Leaderboard", null, Tap, boards.ShowLeaderBoard);
 		Btn("Achievements", null, Tap, boards.showAchievements);
 		Text title = Label("Title", "SNIPER");
-		With<AutoType>(title.gameObject).textBox = title;
+		WithSound<AutoType>(title.gameObject).textBox = title;
 	}
 
 	static void Map()
 	{
 		MainCamera().gameObject.AddComponent<camerabehaviour>();
-		With<TapSound>(Obj("TapSound"));
+		WithSound<TapSound>(Obj("TapSound"));
 		MapScript map = Obj("Map").AddComponent<MapScript>();
 		map.marker = Obj("Marker");
 		for (int i = 0; i < map.mapButton.Length; i++) {
@@ -163,7 +163,7 @@ public static class Scenes
 	static void Shop()
 	{
 		MainCamera().gameObject.AddComponent<camerabehaviour>();
-		With<TapSound>(Obj("TapSound"));
+		WithSound<TapSound>(Obj("TapSound"));
 		GameObject g = Obj("Store");
 		Guns(g);
 		Shop shop = g.AddComponent<Shop>();
@@ -195,10 +195,10 @@ public static class Scenes
 	{
 		Camera cam = MainCamera();
 		cam.gameObject.AddComponent<Rigidbody2D>();
-		With<TapSound>(Obj("TapSound"));
+		WithSound<TapSound>(Obj("TapSound"));
 		GameObject g = Obj("Sniper");
 		Guns(g);
-		rifle = With<SniperShoot>(g);
+		rifle = WithSound<SniperShoot>(g);
 		SniperScope scope = g.AddComponent<SniperScope>();
 		Set(rifle, "maxDistance", 100, "bulletSpeed", 100, "Camspeed", 3, "windFactor", 0.5f, "distanceFactor", 0.5f, "gunReload", new AudioClip());
 		rifle.boundary = new Boundary { xMin = -12, xMax = 12, zMin = -4, zMax = 4 };
@@ -236,7 +236,7 @@ public static class Scenes
 		g.AddComponent<Rigidbody2D>();
 		g.AddComponent<SpriteRenderer>();
 		g.AddComponent<BoxCollider2D>().size = new Vector2(1, 2);
-		T script = With<T>(g);
+		T script = WithSound<T>(g);
 		Func<string, GameObject> prefab = part => {
 			GameObject p = Obj(name + " " + part, x, y);
 			p.AddComponent<SpriteRenderer>();
