@@ -5,13 +5,18 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The start: registers the build list, opens scene 0, then plays the typed commands, one a line,
-/// until quit or the end of input. Each command runs at least one frame; what the game logs is printed.
+/// The start: registers the build list, sets the screen size (WIDTH HEIGHT, else 960 x 540), opens
+/// scene 0, then plays the typed commands, one a line, until quit or the end of input. Each command
+/// runs at least one frame; what the game logs is printed.
 /// </summary>
 public static class Program
 {
-	public static void Main()
+	public static void Main(string[] args)
 	{
+		if (args.Length >= 2) {
+			Screen.width = int.Parse(args[0]);
+			Screen.height = int.Parse(args[1]);
+		}
 		Scenes.Register();
 		Host.Load("0");
 		Console.WriteLine("commands: click NAME, drag DX DY, tilt H V, key escape, wait SECONDS, load INDEX|NAME, look, quit");
@@ -75,13 +80,21 @@ public static class Program
 			Text text = g.GetComponent<Text>();
 			Button button = g.GetComponent<Button>();
 			Image image = g.GetComponent<Image>();
+			Animator anim = g.GetComponent<Animator>();
 			Camera cam = g.GetComponent<Camera>();
+			Vector3 r = g.transform.eulerAngles;
+			if (r.x != 0 || r.y != 0 || r.z != 0)
+				s += string.Format(CultureInfo.InvariantCulture, " rotation ({0:0.##}, {1:0.##}, {2:0.##})", r.x, r.y, r.z);
 			if (text != null)
 				s += " \"" + text.text + "\"";
 			if (button != null)
 				s += button.interactable ? " button" : " button, locked";
 			else if (image != null)
 				s += " fill " + image.fillAmount.ToString("0.##", CultureInfo.InvariantCulture);
+			if (image != null && image.sprite != null)
+				s += " sprite " + image.sprite.name;
+			if (anim != null && anim.values.ContainsValue(true))
+				s += " animator " + string.Join(", ", anim.values.Where(v => v.Value).Select(v => v.Key));
 			if (cam != null)
 				s += " size " + cam.orthographicSize.ToString("0.##", CultureInfo.InvariantCulture);
 			Console.WriteLine(s);

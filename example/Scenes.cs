@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SimpleSpritePacker;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -52,6 +53,25 @@ public static class Scenes
 			Host.AddScene(missions[n], () => Mission(n));
 		}
 		Host.AddScene("iTweenSample", () => Obj("iTweenSample").AddComponent<SampleInfo>(), false);
+		Host.AddScene("SpritePackerSample", SpritePacker, false);
+	}
+
+	// An add action for each of a few blank textures and sprites, two already packed into a target
+	// sprite; their entries sorted, then logged with name and size.
+	static void SpritePacker()
+	{
+		var resources = new (UnityEngine.Object resource, Sprite target)[] {
+			(new Texture2D(128, 32) { name = "wall" }, Blank("bricks")), (Blank("tree"), null),
+			(new Texture2D(16, 16) { name = "crate" }, null), (Sprite.Create(new Texture2D(256, 128) { name = "sky" }, new Rect(0, 0, 256, 128), Vector2.one), Blank("clouds")) };
+		List<SPSpriteInfo> entries = new List<SPSpriteInfo>();
+		foreach (var r in resources) {
+			SPAction action = new SPAction { actionType = SPAction.ActionType.Sprite_Add, resource = r.resource };
+			action.spriteInfo = new SPSpriteInfo { source = action.resource, targetSprite = r.target };
+			entries.Add(action.spriteInfo);
+		}
+		entries.Sort();
+		foreach (SPSpriteInfo entry in entries)
+			Debug.Log("sprite " + entry.name + " " + entry.sizeForComparison);
 	}
 
 	static GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null, bool active = true)
@@ -368,7 +388,7 @@ public static class Scenes
 			Script<Mission14>("enemyCaptian", captain, "ourCaptian", Actor<EnemyTwinBridge>("Our captain", 7, 2, "Untagged", "speed", 100));
 		},
 		() => Script<Mission15>("enemy", Enemy("Enemy", 3), "captian", Actor<pedastrian>("Captain", -4, -1, "Untagged")),
-		() => Script<Mission16>("enemy", Enemy("Enemy", -6, -1, "speed", 25, "isWalk", true), "hitTexture", new Texture2D(4, 4), "hit", new AudioClip()),
+		() => Script<Mission16>("enemy", Enemy("Enemy", -6, -1, "speed", 25, "isWalk", true), "hitTexture", new Texture2D(4, 4), "hit", new AudioClip { name = "hit" }),
 		() => Script<Mission17>("enemy", Enemy("Enemy", 4, -1, "speed", -50, "isWalk", true)),
 		() => {
 			GameObject enemy = Enemy("Enemy", -6, -1, "speed", 50, "isWalk", true);

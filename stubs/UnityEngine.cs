@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): objects and components, the frame (Awake, Start,
 // FixedUpdate, Update, OnGUI), scaled time, coroutines and Invoke, SendMessage, scenes, PlayerPrefs,
 // JsonUtility, Rigidbody2D and the point Raycast, the orthographic camera, host-fed input, and plain
-// sound, animation, sprites and GUI that draw and play nothing. Host holds the host-side members
+// sound (a played sound prints a line), animation, sprites and GUI that draw and play nothing. Host holds the host-side members
 // that register scenes, run frames and feed input.
 using System;
 using System.Collections;
@@ -374,9 +374,22 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public bool isPlaying;
-		public void Play() { isPlaying = true; }
+
+		public void Play()
+		{
+			isPlaying = true;
+			Heard(name);
+		}
+
 		public void Stop() { isPlaying = false; }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Heard(clip.name); }
+
+		// Nothing is heard while the listener is paused.
+		static void Heard(string sound)
+		{
+			if (!AudioListener.pause)
+				Debug.Log("sound " + sound);
+		}
 	}
 
 	public static class AudioListener
@@ -386,7 +399,8 @@ namespace UnityEngine
 
 	public class Animator : Component
 	{
-		readonly Dictionary<string, bool> values = new Dictionary<string, bool>();
+		// The values set, for the host to show.
+		public readonly Dictionary<string, bool> values = new Dictionary<string, bool>();
 		public void SetBool(string name, bool value) { values[name] = value; }
 		public void SetTrigger(string name) { values[name] = true; }
 		public bool GetBool(string name) { return values.TryGetValue(name, out bool v) && v; }
