@@ -22,7 +22,7 @@ public class MapScript : MonoBehaviour {
 						ClickToLoadLevel();
 
 				});
-				levelsNeedToUnlock = PlayerPrefs.GetInt("newLevel")-3;
+				levelsNeedToUnlock = Mathf.Min(PlayerPrefs.GetInt("newLevel")-3, mapButton.Length);
 				for(int i =1; i<mapButton.Length; i++)
 				{
 					mapButton[ i ].levelButton.interactable = false;

@@ -41,7 +41,7 @@ public class Mission18: MonoBehaviour
 	}
     void Update()
     {
-		if (!enemy.activeInHierarchy) {
+		if (!enemy.activeInHierarchy && !isexplode) {
 			_missionOutput.MissionSucess ();
 		}
     }
@@ -63,8 +63,8 @@ public class Mission18: MonoBehaviour
 	/// </summary>
 	private IEnumerator Miss()
 	{
-		// The enemy and every pedestrian die together. After this, Update may also see the enemy
-		// inactive and report success alongside the failure.
+		// The enemy and every pedestrian die together. Update reports no success once isexplode
+		// is set, so the mission is only lost.
 		enemy.SendMessage ("Die");
 		for (int i = 0;i < pedastrians.Length; i++) {
 			pedastrians[i].SendMessage("Die");

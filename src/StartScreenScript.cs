@@ -3,7 +3,8 @@ using UnityEngine;
 public class StartScreenScript : MonoBehaviour {
 
 	void Start () {
-	
+		// Resets time in case the previous scene paused the game.
+		Time.timeScale = 1;
 	}
 	
 	void Update () {

@@ -196,6 +196,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Clamp(float value, float min, float max) { return value < min ? min : value > max ? max : value; }
+		public static int Min(int a, int b) { return a < b ? a : b; }
 		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 	}
 

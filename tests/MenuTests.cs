@@ -133,4 +133,14 @@ public class MenuTests : Play
 		Do("load 1", "key escape");
 		Assert.Equal(0, Application.loadedLevel);
 	}
+
+	// Job 8: after the last mission ("newLevel" 25) all 21 buttons open and the marker sits on the last.
+	[Fact]
+	public void MapAfterTheLastMission()
+	{
+		PlayerPrefs.SetInt("newLevel", 25);
+		Assert.DoesNotContain("Error", Log("load 1"));
+		Assert.All(Enumerable.Range(1, 21), i => Assert.True(Script<Button>(i.ToString()).interactable));
+		Assert.Equal(Find("21").transform.position, Find("Marker").transform.position);
+	}
 }

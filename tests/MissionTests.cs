@@ -224,6 +224,10 @@ public class Mission18Tests : Play
 		Fails("8.1");
 		Assert.True(Shown("Explosion"));
 		Assert.True(Script<Animator>("Pedestrian 2").GetBool("Dead"));
+		// The explosion downs the enemy too, and that is no win.
+		Do("wait 1");
+		Assert.False(Shown("SuccessPanel"));
+		Assert.Equal(0, PlayerPrefs.GetInt("newLevel") + PlayerPrefs.GetInt("Skill") + PlayerPrefs.GetInt("Coins"));
 		Accept(16);
 		Do("click Shoot");
 		Fails("2.1");

@@ -151,6 +151,16 @@ public class PlayTests : Play
 		Assert.True(Host.quit);
 	}
 
+	// Job 16: Home from the pause menu opens a Start screen whose time runs again.
+	[Fact]
+	public void HomeFromThePauseMenu()
+	{
+		Accept(1);
+		Do("click Pause", "click Home", "wait 1");
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal("SNIPER", Text("Title"));
+	}
+
 	// Job 17: the range waits for Accept; a hit target tips over and stands again after 4 s; ammo
 	// refills at 0; a miss counts for nothing; the back key goes to the Map.
 	[Fact]
