@@ -62,7 +62,7 @@ public static class Scenes
 	{
 		var resources = new (UnityEngine.Object resource, Sprite target)[] {
 			(new Texture2D(128, 32) { name = "wall" }, Blank("bricks")), (Blank("tree"), null),
-			(new Texture2D(16, 16) { name = "crate" }, null), (Sprite.Create(new Texture2D(256, 128) { name = "sky" }, new Rect(0, 0, 256, 128), Vector2.one), Blank("clouds")) };
+			(new Texture2D(16, 16) { name = "crate" }, null), (Blank("sky", 256, 128), Blank("clouds")) };
 		List<SPSpriteInfo> entries = new List<SPSpriteInfo>();
 		foreach (var r in resources) {
 			SPAction action = new SPAction { actionType = SPAction.ActionType.Sprite_Add, resource = r.resource };
@@ -102,7 +102,7 @@ public static class Scenes
 
 	static Image Bar(string name) { return Obj(name).AddComponent<Image>(); }
 
-	static Sprite Blank(string name) { return Sprite.Create(new Texture2D(64, 64) { name = name }, new Rect(0, 0, 64, 64), new Vector2(0.5f, 0.5f)); }
+	static Sprite Blank(string name, int width = 64, int height = 64) { return Sprite.Create(new Texture2D(width, height) { name = name }, new Rect(0, 0, width, height), new Vector2(0.5f, 0.5f)); }
 
 	static void Tap() { TapSound.Instance.TapButton(); }
 

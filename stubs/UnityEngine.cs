@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): objects and components, the frame (Awake, Start,
 // FixedUpdate, Update, OnGUI), scaled time, coroutines and Invoke, SendMessage, scenes, PlayerPrefs,
 // JsonUtility, Rigidbody2D and the point Raycast, the orthographic camera, host-fed input, and plain
-// sound (a played sound prints a line), animation, sprites and GUI that draw and play nothing. Host holds the host-side members
-// that register scenes, run frames and feed input.
+// sound (a played sound prints a line), animation, sprites and GUI that draw and play nothing. Host
+// holds the host-side members that register scenes, run frames and feed input.
 using System;
 using System.Collections;
 using System.Collections.Generic;
