@@ -62,6 +62,9 @@ public class EnemyScript : MonoBehaviour {
 	}
 
 	public void Run() {
+			// The missions call Run on every frame while a survivor is active, also while he dies.
+			if (!isAlive)
+					return;
 			anim.SetBool ("Run", true);
 			enemyRigidBody.velocity = speed * Vector2.right * Time.deltaTime;
 	}

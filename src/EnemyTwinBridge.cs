@@ -61,7 +61,9 @@ public class EnemyTwinBridge : MonoBehaviour {
 
 	public void Run() {
 			Vector3 theScale = transform.localScale;
-			theScale.x *= -1;
+			// Turns once, when the run begins; FixedUpdate calls Run again on every step while isRun is set.
+			if (!anim.GetBool ("Run"))
+					theScale.x *= -1;
 			transform.localScale = theScale;
 
 			anim.SetBool ("Run", true);

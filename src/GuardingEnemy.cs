@@ -28,13 +28,17 @@ public class GuardingEnemy : MonoBehaviour {
 		}
 
 		void FixedUpdate () {
-				if (transform.position.x > rightBoundary && isAlive) {
+				// Turns only when it faces the boundary it has passed, and otherwise walks the way it faces.
+				if (transform.position.x > rightBoundary && isAlive && facingright) {
 					Walk (Vector2.left);
 					flip ();
 				}
-				else if (transform.position.x < leftBoundary && isAlive) {
+				else if (transform.position.x < leftBoundary && isAlive && !facingright) {
 					Walk (Vector2.right);
 					flip ();
+				}
+				else if (isAlive) {
+					Walk (facingright ? Vector2.right : Vector2.left);
 				}
 		}
 

@@ -27,7 +27,7 @@ public class MapScript : MonoBehaviour {
 				{
 					mapButton[ i ].levelButton.interactable = false;
 				}
-				for(int i =0; i< levelsNeedToUnlock; i++)
+				for(int i =1; i< levelsNeedToUnlock; i++)
 				{
 					mapButton[ i ].levelButton.interactable = true;
 					mapButton[ i ].levelButton.onClick.AddListener(()=>{

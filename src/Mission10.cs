@@ -26,8 +26,10 @@ public class Mission10 : MonoBehaviour {
 				for(int i=0;i<_enemy.Length;i++)
 				if(_enemy[i].activeInHierarchy) 
 					enemyAlive = true;
-				if(!enemyAlive)
+				if(!enemyAlive) {
+					CancelInvoke ("Mfail");
 					_missionOutput.MissionSucess ();
+				}
 				enemyAlive = false;
 
 		}

@@ -70,6 +70,7 @@ public class Mission13: MonoBehaviour {
 		}
 		//At end all 3 enemy got killed, flag becomes true
 		if (!enemyLeft) {
+			CancelInvoke("Mfail");
 			//Animate the winning scene
 			_missionOutput.MissionSucess();
 		}

@@ -130,6 +130,7 @@ public class Mission14: MonoBehaviour
 		}
 		// The flag is still false only when no enemy is active.
 		if (!enemyLeft) {
+			CancelInvoke ("Mfail");
 			_missionOutput.MissionSucess();
 		}
 		// Reset each frame so that the next call starts from "none left" and a later kill can
@@ -174,8 +175,7 @@ public class Mission14: MonoBehaviour
 	//Mission fail for display
 	private void Mfail()
 	{
-		// Scheduled at twelve seconds. It fires even if success was already reported, because no
-		// CancelInvoke is called.
+		// Scheduled at twelve seconds. CheckForAllDead cancels it once success is reported.
 		_missionOutput.MissionFail ();
 	}
 }

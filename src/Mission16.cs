@@ -62,11 +62,13 @@ public class Mission16: MonoBehaviour
     {
 		//If the target is killed then inform the mission controller that the mission has succeeded
 		if (!enemy.activeInHierarchy) {
+			CancelInvoke ("Mfail");
 			_missionOutput.MissionSucess ();
 		}
     }
 	/// <summary>
-	/// Unlike Mission15, the fail coroutine runs whether or not the enemy is still active.
+	/// Invoked at ten seconds unless Update has cancelled it on a win. Unlike Mission15, the coroutine
+	/// runs whether or not the enemy is still active.
 	/// </summary>
 	private void Mfail()
 	{

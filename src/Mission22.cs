@@ -60,6 +60,7 @@ public class Mission22: MonoBehaviour {
 			}
 		}
 		if (!enemyAlive) {
+			CancelInvoke ("Mfail");
 			_missionOutput.MissionSucess();
 		}
 

@@ -11,6 +11,7 @@ public class MissionOutput : MonoBehaviour {
 		private int newLevel;
 		private SkillCoinScript _skill;
 		private AudioSource breathEffect;
+		private bool succeeded;
 
 		// Use this for initialization
 		void Start () {
@@ -28,6 +29,10 @@ public class MissionOutput : MonoBehaviour {
 		}
 
 		public void MissionSucess() {
+				// The missions report success on every frame once their targets are down; the first report counts.
+				if (succeeded)
+						return;
+				succeeded = true;
 				breathEffect.Stop ();
 				AudioListener.pause = true;	
 				if(newLevel<=currentLevel) {	

@@ -170,9 +170,11 @@ public class SniperShoot : MonoBehaviour {
 	
 	IEnumerator Shoot(float t){
 		isShooting = false;
+		// This shot's target, kept before a later shot sets the field again.
+		GameObject shotTarget = target;
 		// The hit and the gunshot sound wait for the bullet's travel time.
 		yield return new WaitForSeconds (t);
-		target.SendMessage ("Die");
+		shotTarget.SendMessage ("Die");
 
 		gunShoot.Play ();
 

@@ -142,6 +142,8 @@ namespace UnityEngine
 		public void StopCoroutine(IEnumerator routine) { Host.routines.RemoveAll(r => r.body == routine); }
 
 		public void Invoke(string methodName, float time) { Host.invokes.Add(new Host.Routine { owner = this, method = methodName, at = Host.now + time }); }
+
+		public void CancelInvoke(string methodName) { Host.invokes.RemoveAll(r => r.owner == this && r.method == methodName); }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

@@ -44,6 +44,18 @@ public class CharacterTests : Play
 		Assert.True(Anim("Our captain", "Run"));
 		Assert.Equal(-1, Find("Our captain").transform.localScale.x);
 		Assert.True(X("Our captain") > 7.5f);
+		// Set to keep running, it has turned once and stays turned.
+		Script<EnemyTwinBridge>("Our captain").isRun = true;
+		Turned("Our captain");
+	}
+
+	// Faces left on each of a few physics steps in a row.
+	static void Turned(string actor)
+	{
+		for (int i = 0; i < 5; i++) {
+			Do("wait 0.02");
+			Assert.Equal(-1, Find(actor).transform.localScale.x);
+		}
 	}
 
 	// Job 20: dies into the body already in the scene.
@@ -52,6 +64,8 @@ public class CharacterTests : Play
 	{
 		Accept(5);
 		Assert.False(Shown("Newspaper man body"));
+		Script<SMnewspaper>("Newspaper man").isRun = true;
+		Turned("Newspaper man");
 		Shoot("Newspaper man");
 		Assert.True(Shown("Newspaper man blood"));
 		Do("wait 1");
@@ -74,6 +88,15 @@ public class CharacterTests : Play
 		Do("wait 7");
 		Assert.InRange(X("Guard"), 5.9f, 6.2f);
 		Assert.False(Script<GuardingEnemy>("Guard").facingright);
+		// Placed between its boundaries it walks the way it faces; placed far past one, it turns once.
+		Do("load 13");
+		Find("Guard").transform.position = new Vector3(5, -1, 0);
+		Do("click Accept", "wait 1");
+		Assert.Equal(6, X("Guard"), 1);
+		Do("load 13");
+		Find("Guard").transform.position = new Vector3(9, -1, 0);
+		Do("click Accept");
+		Turned("Guard");
 	}
 
 	// Job 22: fires its pistol on a random beat of 1-2 s, and stops when it dies.

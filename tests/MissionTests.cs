@@ -81,7 +81,7 @@ public class Mission9Tests : Play
 
 public class Mission10Tests : Play
 {
-	[Fact] public void Won() { Accept(8); Shoot("Police 1", "Police 2"); Succeeds(); }
+	[Fact] public void Won() { Accept(8); Shoot("Police 1", "Police 2"); Succeeds(); StaysWon("14"); }
 
 	[Fact]
 	public void Lost()
@@ -136,7 +136,7 @@ public class Mission12Tests : Play
 
 public class Mission13Tests : Play
 {
-	[Fact] public void Won() { Accept(11); Shoot("Police 1", "Enemy", "Police 2"); Succeeds(); }
+	[Fact] public void Won() { Accept(11); Shoot("Police 1", "Enemy", "Police 2"); Succeeds(); StaysWon("25"); }
 	[Fact] public void LostAt30Seconds() { Accept(11); Fails("30"); }
 }
 
@@ -149,6 +149,7 @@ public class Mission14Tests : Play
 		Shoot("Enemy captain", "Enemy 1", "Enemy 2");
 		Succeeds();
 		Assert.True(Script<Animator>("Our captain").GetBool("Run"));
+		StaysWon("6");
 	}
 
 	[Fact]
@@ -181,7 +182,7 @@ public class Mission15Tests : Play
 
 public class Mission16Tests : Play
 {
-	[Fact] public void Won() { Accept(14); Shoot("Enemy"); Succeeds(); }
+	[Fact] public void Won() { Accept(14); Shoot("Enemy"); Succeeds(); StaysWon("11"); }
 
 	[Fact]
 	public void LostAfterTheHeatFlash()
@@ -272,7 +273,7 @@ public class Mission21Tests : Play
 
 public class Mission22Tests : Play
 {
-	[Fact] public void Won() { Accept(20); Shoot("Enemy", "Helicopter", "Helicopter", "Helicopter"); Succeeds("1"); }
+	[Fact] public void Won() { Accept(20); Shoot("Enemy", "Helicopter", "Helicopter", "Helicopter"); Succeeds("1"); StaysWon("12"); }
 
 	[Fact]
 	public void Lost()
@@ -287,7 +288,19 @@ public class Mission22Tests : Play
 
 public class Mission24Tests : Play
 {
-	[Fact] public void Won() { Accept(21); Shoot("Enemy 1", "Enemy 2"); Succeeds(); }
+	[Fact]
+	public void Won()
+	{
+		Accept(21);
+		Shoot("Enemy 1", "Enemy 2");
+		Succeeds();
+		// The survivor shot as he runs falls where the bullet finds him.
+		Accept(21);
+		Shoot("Enemy 1");
+		Do("wait 2.8");
+		Shoot("Enemy 2");
+		Succeeds();
+	}
 
 	[Fact]
 	public void LostWhenTheSurvivorEscapes()

@@ -85,6 +85,13 @@ public abstract class Play : IDisposable
 		Assert.False(Shown("FailPanel"));
 	}
 
+	// Still no fail panel after the game has run for that long more.
+	protected static void StaysWon(string seconds)
+	{
+		Do("wait " + seconds);
+		Assert.False(Shown("FailPanel"));
+	}
+
 	// No fail panel yet, and the fail panel after the game has run for that long.
 	protected static void Fails(string seconds)
 	{

@@ -68,6 +68,15 @@ public class PlayTests : Play
 		Assert.DoesNotContain("miss", Log("click Shoot", "wait 0.1"));
 		Assert.True(Script<Button>("Shoot").interactable);
 		Assert.Equal(0, Script<SniperShoot>("Sniper").bulletCount);
+		// With the Cyber's quick reload a second shot leaves before the first lands; each downs its own target.
+		PlayerPrefs.SetInt("ActiveWeapon", 4);
+		Accept(3);
+		Aim("Enemy 1");
+		Do("click Shoot", "wait 0.75");
+		Aim("Enemy 2");
+		Do("click Shoot", "wait 1");
+		Assert.True(Script<Animator>("Enemy 1").GetBool("Dead"));
+		Assert.True(Script<Animator>("Enemy 2").GetBool("Dead"));
 	}
 
 	// Job 14: zoom steps the camera size inside the gun's range and shows the drawn overlay; the back key
@@ -106,6 +115,10 @@ public class PlayTests : Play
 		Assert.Equal(70, PlayerPrefs.GetInt("Coins"));
 		Assert.Equal(6, PlayerPrefs.GetInt("newLevel"));
 		Assert.Equal("COINS  :  50\t+\t20", Text("Coins"));
+		// A shot after the win changes nothing that the win recorded.
+		int won = PlayerPrefs.GetInt("Skill");
+		Do("click Shoot", "wait 1");
+		Assert.Equal(won, PlayerPrefs.GetInt("Skill"));
 		Do("click Next");
 		Assert.Equal(6, Application.loadedLevel);
 		int skill = PlayerPrefs.GetInt("Skill");
