@@ -6,6 +6,15 @@ public class CharacterTests : Play
 	static float X(string actor) { return Find(actor).transform.position.x; }
 	static bool Anim(string actor, string name) { return Script<Animator>(actor).GetBool(name); }
 
+	// Faces left on each of a few physics steps in a row.
+	static void Turned(string actor)
+	{
+		for (int i = 0; i < 5; i++) {
+			Do("wait 0.02");
+			Assert.Equal(-1, Find(actor).transform.localScale.x);
+		}
+	}
+
 	// Job 18: walks at its speed, and dies leaving blood, then a spreading pool and a body.
 	[Fact]
 	public void EnemyScript()
@@ -47,15 +56,6 @@ public class CharacterTests : Play
 		// Set to keep running, it has turned once and stays turned.
 		Script<EnemyTwinBridge>("Our captain").isRun = true;
 		Turned("Our captain");
-	}
-
-	// Faces left on each of a few physics steps in a row.
-	static void Turned(string actor)
-	{
-		for (int i = 0; i < 5; i++) {
-			Do("wait 0.02");
-			Assert.Equal(-1, Find(actor).transform.localScale.x);
-		}
 	}
 
 	// Job 20: dies into the body already in the scene.
