@@ -5,13 +5,13 @@ public class AudioMute : MonoBehaviour {
 
 	private Button bmut;
 	public Sprite mute, unmte;
-	private string audioManager;
+	private string audioState;
 	// Use this for initialization
 	void Start () {
 		bmut = GetComponent<Button> ();
-		audioManager = PlayerPrefs.GetString ("audiostate");
+		audioState = PlayerPrefs.GetString ("audiostate");
 
-		if (audioManager != "false") {
+		if (audioState != "false") {
 			bmut.image.sprite = unmte;
 			AudioListener.pause = false;
 		} else {

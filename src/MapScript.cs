@@ -51,9 +51,9 @@ public class MapScript : MonoBehaviour {
 		void ClickToLoadLevel()
 		{
 
-			string gameObj = EventSystem.current.currentSelectedGameObject.name;
-			int num = int.Parse (gameObj);
-			Application.LoadLevel (num + 3);
+			string buttonName = EventSystem.current.currentSelectedGameObject.name;
+			int levelNumber = int.Parse (buttonName);
+			Application.LoadLevel (levelNumber + 3);
 			
 		}
 	public void shootingRange() 

@@ -6,7 +6,7 @@ public class SniperScope : MonoBehaviour {
 	public GameObject _sniperScope;
 
 	private Camera cam;
-	private float _soomFactor;
+	private float _zoomFactor;
 	public int minValueScope;
 	public int maxValueScope;
 
@@ -22,7 +22,7 @@ public class SniperScope : MonoBehaviour {
 		AWindex = PlayerPrefs.GetInt ("ActiveWeapon");
 		// Zoom starts fully out. The gun's minScope is cut down to an int, so 4.7 allows zooming
 		// in to 4.
-		_soomFactor = maxValueScope;
+		_zoomFactor = maxValueScope;
 		minValueScope = (int)sniperData._GunDataList [AWindex].minScope;
 
 	}
@@ -33,18 +33,18 @@ public class SniperScope : MonoBehaviour {
 	public void Zoom(){
 		// Each call moves the view in by one unit. Example: from 10 down to a minimum of 4 takes
 		// six calls.
-		if (minValueScope<_soomFactor) {
-			_soomFactor--;
-			cam.orthographicSize=Mathf.Clamp(_soomFactor, minValueScope,maxValueScope);
+		if (minValueScope<_zoomFactor) {
+			_zoomFactor--;
+			cam.orthographicSize=Mathf.Clamp(_zoomFactor, minValueScope,maxValueScope);
 			_sniperScope.SetActive (true);
 		}
 	}
 
 	public void ZoomOut(){
-		if (maxValueScope > _soomFactor) {
+		if (maxValueScope > _zoomFactor) {
 
-			_soomFactor++;
-			cam.orthographicSize=Mathf.Clamp(_soomFactor, minValueScope,maxValueScope);
+			_zoomFactor++;
+			cam.orthographicSize=Mathf.Clamp(_zoomFactor, minValueScope,maxValueScope);
 		
 		}
 

@@ -84,11 +84,11 @@ public class SniperShoot : MonoBehaviour {
 		// fractions of the screen, so 0.5 and 0.5 is the screen centre.
 		Vector2 bulletWind = _cam.ScreenToWorldPoint (new Vector2 (Screen.width * windFactor, Screen.height * 0.5f));
 		Vector2 bulletDistanceRay = _cam.ScreenToWorldPoint (new Vector2 (Screen.width * 0.5f, Screen.height * distanceFactor));
-		Vector2 vec2c = new Vector2 (bulletWind.x, bulletDistanceRay.y);
+		Vector2 aimPoint = new Vector2 (bulletWind.x, bulletDistanceRay.y);
 
 
 		// A zero direction makes this a point test, so only a collider under the aim point is hit.
-		RaycastHit2D bulletRay = Physics2D.Raycast(vec2c,Vector2.zero,maxDistance);
+		RaycastHit2D bulletRay = Physics2D.Raycast(aimPoint,Vector2.zero,maxDistance);
 		
 		if (isShooting) {
 			if (bulletRay.collider!=null ) {
