@@ -33,7 +33,7 @@ public class SkillCoinScript : MonoBehaviour {
 	
 	void Update () {
 		if (!_timeStop) {
-			timer -= 1 * Time.deltaTime;
+			timer -= Time.deltaTime;
 		}
 	}
 

@@ -15,7 +15,7 @@ public class camerabehaviour : MonoBehaviour {
 		// 1.33, giving 6.0, so the width stays the same.
 		float desiredAspect=960f/540;
 		int pixelToUnits=30;
-		float currentAspect=(float)Screen.width/(float)Screen.height;
+		float currentAspect=(float)Screen.width/Screen.height;
 		if(currentAspect>=desiredAspect){
 			Camera.main.orthographicSize=540f/4/pixelToUnits;
 		}else{
