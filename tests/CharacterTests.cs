@@ -15,7 +15,7 @@ public class CharacterTests : Play
 		}
 	}
 
-	// Job 18: walks at its speed, and dies leaving blood, then a spreading pool and a body.
+	// Walks at its speed, and dies leaving blood, then a spreading pool and a body.
 	[Fact]
 	public void EnemyScript()
 	{
@@ -33,7 +33,7 @@ public class CharacterTests : Play
 		Assert.Equal(fell, X("Enemy body(Clone)"));
 	}
 
-	// Job 19: walks, stops past x -2.5 (Mission7), turns when running (Mission14), and its body keeps its sorting order.
+	// Walks, stops past x -2.5 (Mission7), turns when running (Mission14), and its body keeps its sorting order.
 	[Fact]
 	public void EnemyTwinBridge()
 	{
@@ -58,7 +58,7 @@ public class CharacterTests : Play
 		Turned("Our captain");
 	}
 
-	// Job 20: dies into the body already in the scene.
+	// Dies into the body already in the scene.
 	[Fact]
 	public void SMnewspaper()
 	{
@@ -73,7 +73,7 @@ public class CharacterTests : Play
 		Assert.True(Shown("Newspaper man body"));
 	}
 
-	// Job 21: patrols between its boundaries, turning at each.
+	// Patrols between its boundaries, turning at each.
 	[Fact]
 	public void GuardingEnemy()
 	{
@@ -99,7 +99,7 @@ public class CharacterTests : Play
 		Turned("Guard");
 	}
 
-	// Job 22: fires its pistol on a random beat of 1-2 s, and stops when it dies.
+	// Fires its pistol on a random beat of 1-2 s, and stops when it dies.
 	[Fact]
 	public void PoliceEnemy()
 	{
@@ -115,7 +115,7 @@ public class CharacterTests : Play
 		Assert.True(Shown("Police 1 pool"));
 	}
 
-	// Job 23: falls with blood and stays in place.
+	// Falls with blood and stays in place.
 	[Fact]
 	public void Pedestrian()
 	{
@@ -126,7 +126,7 @@ public class CharacterTests : Play
 		Assert.Equal(-3, X("Pedestrian 1"));
 	}
 
-	// Job 24: flies to its destination shaking, and explodes when hit.
+	// Flies to its destination shaking, and explodes when hit.
 	[Fact]
 	public void Drone()
 	{
@@ -140,7 +140,7 @@ public class CharacterTests : Play
 		Assert.True(Shown("Drone explosion(Clone)"));
 	}
 
-	// Job 25: explodes on the third hit.
+	// Explodes on the third hit.
 	[Fact]
 	public void Helicopter()
 	{
@@ -152,7 +152,7 @@ public class CharacterTests : Play
 		Assert.True(Shown("Helicopter explosion(Clone)"));
 	}
 
-	// Job 26: drives to stopPos in timeToComplete.
+	// Drives to stopPos in timeToComplete.
 	[Fact]
 	public void Car()
 	{

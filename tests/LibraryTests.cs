@@ -7,7 +7,7 @@ using Xunit;
 
 public class LibraryTests : Play
 {
-	// Job 48: the iTween sample's two labels and its link button, which opens the address.
+	// The iTween sample's two labels and its link button, which opens the address.
 	[Fact]
 	public void ITweenSample()
 	{
@@ -21,7 +21,7 @@ public class LibraryTests : Play
 
 	static Sprite Sprite(string name, int w, int h) { return UnityEngine.Sprite.Create(new Texture2D(w, h) { name = name }, new Rect(0, 0, w, h), Vector2.one); }
 
-	// Job 49: the name comes from the target sprite, else the source; the size from the source, else the target; entries sort by name.
+	// The name comes from the target sprite, else the source; the size from the source, else the target; entries sort by name.
 	[Fact]
 	public void NamesSizesAndOrder()
 	{

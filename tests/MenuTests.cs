@@ -6,7 +6,7 @@ using Xunit;
 
 public class MenuTests : Play
 {
-	// Job 1: Play opens the Map, Shop the Shop, Exit ends the run.
+	// Play opens the Map, Shop the Shop, Exit ends the run.
 	[Fact]
 	public void StartScreen()
 	{
@@ -18,7 +18,7 @@ public class MenuTests : Play
 		Assert.True(Host.quit);
 	}
 
-	// Job 2: Mute toggles the listener and the sprite, and a new run remembers it.
+	// Mute toggles the listener and the sprite, and a new run remembers it.
 	[Fact]
 	public void Mute()
 	{
@@ -34,7 +34,7 @@ public class MenuTests : Play
 		Assert.Equal("true", PlayerPrefs.GetString("audiostate"));
 	}
 
-	// Job 3: one MusicManager through scenes 0-3; a mission drops it and Home brings a new one.
+	// One MusicManager through scenes 0-3; a mission drops it and Home brings a new one.
 	[Fact]
 	public void MenuMusic()
 	{
@@ -50,7 +50,7 @@ public class MenuTests : Play
 		Assert.NotSame(music, Find("MusicManager"));
 	}
 
-	// Job 4: menu, shop and pause buttons tap.
+	// Menu, shop and pause buttons tap.
 	[Fact]
 	public void TapSound()
 	{
@@ -62,7 +62,7 @@ public class MenuTests : Play
 		}
 	}
 
-	// Job 5: the title types out a letter per letterPause, with a tick.
+	// The title types out a letter per letterPause, with a tick.
 	[Fact]
 	public void Typewriter()
 	{
@@ -75,7 +75,7 @@ public class MenuTests : Play
 		Assert.Equal("SNIPER", Text("Title"));
 	}
 
-	// Job 6: 960x540 gives size 4.5, 800x600 gives 6.
+	// 960x540 gives size 4.5, 800x600 gives 6.
 	[Fact]
 	public void CameraFitsTheScreen()
 	{
@@ -92,7 +92,7 @@ public class MenuTests : Play
 		}
 	}
 
-	// Job 7: skill is posted and achievements unlock by cleared levels, skill and the cyber weapon.
+	// Skill is posted and achievements unlock by cleared levels, skill and the cyber weapon.
 	[Fact]
 	public void Leaderboards()
 	{
@@ -109,7 +109,7 @@ public class MenuTests : Play
 		Assert.Contains("Achievement ACHIEVEMENT_SILVERWEAPON_ID: 100", boards);
 	}
 
-	// Job 8: "newLevel" unlocks the buttons up to it and puts the marker on the newest; a click loads its mission.
+	// "newLevel" unlocks the buttons up to it and puts the marker on the newest; a click loads its mission.
 	[Fact]
 	public void Map()
 	{
@@ -134,7 +134,7 @@ public class MenuTests : Play
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
-	// Job 8: after the last mission ("newLevel" 25) all 21 buttons open and the marker sits on the last.
+	// After the last mission ("newLevel" 25) all 21 buttons open and the marker sits on the last.
 	[Fact]
 	public void MapAfterTheLastMission()
 	{

@@ -3,7 +3,7 @@ using Xunit;
 
 public class Mission1Tests : Play
 {
-	// Job 27: from the Start screen through the map to a shot that downs the one enemy.
+	// From the Start screen through the map to a shot that downs the one enemy.
 	[Fact]
 	public void WonByAShot()
 	{

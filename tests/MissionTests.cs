@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 28-47: each mission won and lost by play, as its script says.
+// Each mission won and lost by play, as its script says.
 public class Mission3Tests : Play
 {
 	[Fact] public void Won() { Accept(2); Shoot("Enemy"); Succeeds("1.5"); }

@@ -6,7 +6,7 @@ public class PlayTests : Play
 {
 	static Vector3 View() { return Camera.main.transform.position; }
 
-	// Job 12: the briefing of the loaded mission holds the game until Accept; Reject returns to the Map.
+	// The briefing of the loaded mission holds the game until Accept; Reject returns to the Map.
 	[Fact]
 	public void Briefing()
 	{
@@ -26,7 +26,7 @@ public class PlayTests : Play
 		Assert.Equal(1, Application.loadedLevel);
 	}
 
-	// Job 13: drag and tilt move the view inside the boundary; the breath sways it by the gun's stability.
+	// Drag and tilt move the view inside the boundary; the breath sways it by the gun's stability.
 	[Fact]
 	public void AimingTheRifle()
 	{
@@ -43,7 +43,7 @@ public class PlayTests : Play
 		Assert.Equal(-4, View().y, 3);
 	}
 
-	// Job 13: a shot spends a bullet and locks the button until the reload ends; a hit sends Die after
+	// A shot spends a bullet and locks the button until the reload ends; a hit sends Die after
 	// the bullet's travel, a miss sends Miss; no bullets, no shot.
 	[Fact]
 	public void Shooting()
@@ -79,7 +79,7 @@ public class PlayTests : Play
 		Assert.True(Script<Animator>("Enemy 2").GetBool("Dead"));
 	}
 
-	// Job 14: zoom steps the camera size inside the gun's range and shows the drawn overlay; the back key
+	// Zoom steps the camera size inside the gun's range and shows the drawn overlay; the back key
 	// goes to the Map.
 	[Fact]
 	public void Scope()
@@ -98,7 +98,7 @@ public class PlayTests : Play
 		Assert.Equal(1, Application.loadedLevel);
 	}
 
-	// Job 15: a win records the level, adds skill and coins to the saved sums, and shows the panel a
+	// A win records the level, adds skill and coins to the saved sums, and shows the panel a
 	// second later; Next opens the next scene; a replayed older mission gives coins only.
 	[Fact]
 	public void Result()
@@ -131,7 +131,7 @@ public class PlayTests : Play
 		Assert.Equal(6, PlayerPrefs.GetInt("newLevel"));
 	}
 
-	// Job 15: a win after the timer has run out adds no skill.
+	// A win after the timer has run out adds no skill.
 	[Fact]
 	public void NoSkillOnceTimeIsOut()
 	{
@@ -143,7 +143,7 @@ public class PlayTests : Play
 		Assert.Equal(10, PlayerPrefs.GetInt("Coins"));
 	}
 
-	// Job 16: Pause freezes time until Resume; Retry, Home, Shop, EarnFreeCoins and Exit.
+	// Pause freezes time until Resume; Retry, Home, Shop, EarnFreeCoins and Exit.
 	[Fact]
 	public void PauseMenu()
 	{
@@ -164,7 +164,7 @@ public class PlayTests : Play
 		Assert.True(Host.quit);
 	}
 
-	// Job 16: Home from the pause menu opens a Start screen whose time runs again.
+	// Home from the pause menu opens a Start screen whose time runs again.
 	[Fact]
 	public void HomeFromThePauseMenu()
 	{
@@ -174,7 +174,7 @@ public class PlayTests : Play
 		Assert.Equal("SNIPER", Text("Title"));
 	}
 
-	// Job 17: the range waits for Accept; a hit target tips over and stands again after 4 s; ammo
+	// The range waits for Accept; a hit target tips over and stands again after 4 s; ammo
 	// refills at 0; a miss counts for nothing; the back key goes to the Map.
 	[Fact]
 	public void ShootingRange()

@@ -9,7 +9,7 @@ public class ShopTests : Play
 {
 	static bool Interactable(string button) { return Script<Button>(button).interactable; }
 
-	// Job 9: name, price and stat bars per gun; Next and Previous stop at the ends; back key to Start.
+	// Name, price and stat bars per gun; Next and Previous stop at the ends; back key to Start.
 	[Fact]
 	public void Browsing()
 	{
@@ -35,7 +35,7 @@ public class ShopTests : Play
 		Assert.Equal(0, Application.loadedLevel);
 	}
 
-	// Job 10: a gun is paid with coins, saved and owned in a new run; too few coins opens the credit
+	// A gun is paid with coins, saved and owned in a new run; too few coins opens the credit
 	// panel; Equip sets the gun the rifle then uses.
 	[Fact]
 	public void BuyingAndEquipping()
@@ -61,7 +61,7 @@ public class ShopTests : Play
 		Assert.Equal("8", Text("Bullets"));
 	}
 
-	// Job 11: a coin pack is unpaid unless approved, then adds its coins; Restore is Apple's only.
+	// A coin pack is unpaid unless approved, then adds its coins; Restore is Apple's only.
 	[Fact]
 	public void CoinPacks()
 	{
